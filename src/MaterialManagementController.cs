@@ -7,6 +7,10 @@ using Volo.Abp.AspNetCore.Mvc;
 
 namespace Zalvotia.Ics.MaterialManagement;
 
+/// <summary>
+/// Base for every controller in this module, so that the L localizer resolves strings from
+/// MaterialManagementResource.
+/// </summary>
 public abstract class MaterialManagementController : AbpControllerBase
 {
     protected MaterialManagementController()

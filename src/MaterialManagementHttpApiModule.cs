@@ -4,7 +4,9 @@
  * resource inherit the shared ABP UI texts.
  */
 using Localization.Resources.AbpUi;
+using Microsoft.AspNetCore.Mvc.Controllers;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Localization;
 using Zalvotia.Ics.MaterialManagement.Localization;
 using Volo.Abp.Modularity;
 using Volo.Abp.AspNetCore.Mvc;
@@ -21,6 +23,8 @@ public class MaterialManagementHttpApiModule : AbpModule
     {
         PreConfigure<IMvcBuilder>(mvcBuilder =>
         {
+            // Registers this assembly as an MVC application part so its controllers are discovered
+            // when the module is loaded by another host.
             // The IfNotExists form stops the assembly from being added twice when it has already
             // been registered as an application part.
             mvcBuilder.AddApplicationPartIfNotExists(typeof(MaterialManagementHttpApiModule).Assembly);
@@ -31,6 +35,8 @@ public class MaterialManagementHttpApiModule : AbpModule
     {
         Configure<AbpLocalizationOptions>(options =>
         {
+            // Makes the standard ABP UI texts available through this module's resource as a
+            // fallback.
             options.Resources
                 .Get<MaterialManagementResource>()
                 .AddBaseTypes(typeof(AbpUiResource));

@@ -16,6 +16,8 @@ namespace Zalvotia.Ics.MaterialManagement.Materials;
 /// <summary>
 /// Create and update take separate DTOs, unlike the stock-record controller which shares one.
 /// </summary>
+// Kept out of routing: Records/MaterialConsumeRecordController serves the same route.
+[NonController]
 [RemoteService(Name = "MaterialManagement")]
 [Route("/api/ics/material-management/materials/consume-record")]
 public class CpmMaterialConsumeRecordController : MaterialManagementController, ICpmMaterialConsumeRecordAppService

@@ -1,0 +1,32 @@
+using Volo.Abp.Domain.Entities;
+
+namespace Zalvotia.Ics.MaterialManagement.Materials;
+
+public class CpmMaterial : Entity<Guid>
+{
+    public string Code { get; set; }
+
+    public string Name { get; set; }
+
+    public string Model { get; set; }
+
+    public string Unit { get; set; }
+
+    public double Price { get; set; }
+
+    public Supplier Supplier { get; set; }
+
+    public string Manufacturer { get; set; }
+
+    public string Agent { get; set; }
+
+    /// <summary>
+    /// Stock on hand.
+    /// </summary>
+    public double Count { get; set; }
+
+    /// <summary>
+    /// Stock below this count raises an alarm.
+    /// </summary>
+    public double AlarmCount { get; set; }
+}

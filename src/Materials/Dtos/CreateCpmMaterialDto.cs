@@ -1,0 +1,28 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Zalvotia.Ics.MaterialManagement.Materials.Dtos;
+
+public class CreateCpmMaterialDto
+{
+    [Required]
+    public string Code { get; set; }
+
+    [Required]
+    public string Name { get; set; }
+
+    public string Model { get; set; }
+
+    public string Unit { get; set; }
+
+    public double Price { get; set; }
+
+    public SupplierDto Supplier { get; set; }
+
+    public string Manufacturer { get; set; }
+
+    public string Agent { get; set; }
+
+    public double Count { get; set; }
+
+    public double AlarmCount { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.MaterialManagement.Materials.Dtos;
+
+public class SupplierDto
+{
+    public string Name { get; set; }
+}

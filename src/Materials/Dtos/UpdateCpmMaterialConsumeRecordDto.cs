@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.MaterialManagement.Materials.Dtos;
+
+public class UpdateCpmMaterialConsumeRecordDto : CreateCpmMaterialConsumeRecordDto
+{
+}

@@ -1,0 +1,15 @@
+using Volo.Abp.Domain.Entities;
+
+namespace Zalvotia.Ics.MaterialManagement.Records;
+
+/// <summary>
+/// A stock movement of a material, in or out.
+/// </summary>
+public class CpmMaterialInventory : Entity<Guid>
+{
+    public Guid MaterialId { get; set; }
+
+    public CpmMaterialInventoryType Type { get; set; }
+
+    public double Count { get; set; }
+}

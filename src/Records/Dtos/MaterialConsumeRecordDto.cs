@@ -1,0 +1,10 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.MaterialManagement.Records.Dtos;
+
+public class MaterialConsumeRecordDto : EntityDto<Guid>
+{
+    public Guid MaterialId { get; set; }
+
+    public double Count { get; set; }
+}

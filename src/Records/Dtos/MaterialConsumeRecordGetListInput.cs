@@ -1,0 +1,8 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.MaterialManagement.Records.Dtos;
+
+public class MaterialConsumeRecordGetListInput : PagedAndSortedResultRequestDto
+{
+    public Guid? MaterialId { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.MaterialManagement.Records.Dtos;
+
+public class UpdateMaterialConsumeRecordDto : CreateMaterialConsumeRecordDto
+{
+}

@@ -1,0 +1,9 @@
+using Volo.Abp.Application.Services;
+using Zalvotia.Ics.MaterialManagement.Records.Dtos;
+
+namespace Zalvotia.Ics.MaterialManagement.Records;
+
+public interface ICpmMaterialInventoryAppService : ICrudAppService<CpmMaterialInventoryDto, Guid,
+    CpmMaterialInventoryGetListInput, CreateUpdateCpmMaterialInventoryDto, CreateUpdateCpmMaterialInventoryDto>
+{
+}

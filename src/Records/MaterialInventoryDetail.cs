@@ -1,0 +1,10 @@
+using Volo.Abp.Domain.Entities;
+
+namespace Zalvotia.Ics.MaterialManagement.Records;
+
+public class MaterialInventoryDetail : Entity<Guid>
+{
+    public Guid MaterialId { get; set; }
+
+    public double Count { get; set; }
+}

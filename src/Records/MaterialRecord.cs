@@ -1,0 +1,19 @@
+using Volo.Abp.Domain.Entities;
+
+namespace Zalvotia.Ics.MaterialManagement.Records;
+
+/// <summary>
+/// A delivery of a material, to be checked.
+/// </summary>
+public class MaterialRecord : Entity<Guid>
+{
+    public Guid MaterialId { get; set; }
+
+    public double Count { get; set; }
+
+    public bool IsChecked { get; set; }
+
+    public bool IsQualified { get; set; }
+
+    public DateTime? CheckTime { get; set; }
+}

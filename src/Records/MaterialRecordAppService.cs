@@ -1,0 +1,75 @@
+using Mapster;
+using Microsoft.EntityFrameworkCore;
+using Volo.Abp.Application.Dtos;
+using Volo.Abp.Application.Services;
+using Zalvotia.Ics.MaterialManagement.EntityFrameworkCore;
+using Zalvotia.Ics.MaterialManagement.Materials;
+using Zalvotia.Ics.MaterialManagement.Records.Dtos;
+
+namespace Zalvotia.Ics.MaterialManagement.Records;
+
+public class MaterialRecordAppService
+    : CrudAppService<MaterialRecord, MaterialRecordDto, Guid, MaterialRecordGetListInput,
+        CreateMaterialRecordDto, UpdateMaterialRecordDto>, IMaterialRecordAppService
+{
+    private readonly MaterialManagementDbContext _dbContext;
+
+    public MaterialRecordAppService(MaterialManagementDbContext dbContext) : base(dbContext)
+    {
+        _dbContext = dbContext;
+    }
+
+    public virtual async Task<MaterialRecordDto> CheckAsync(Guid id, CheckMaterialRecordDto input)
+    {
+        var record = await GetEntityAsync(id);
+        record.IsChecked = true;
+        record.IsQualified = input.IsQualified;
+        record.CheckTime = DateTime.Now;
+        await _dbContext.SaveChangesAsync();
+        return record.Adapt<MaterialRecordDto>();
+    }
+
+    public virtual async Task<ListResultDto<MaterialRecordSupplierRateDto>> GetSupplierRateAsync()
+    {
+        var groups = await GroupCheckedRecordsAsync(material => material.Supplier?.Name);
+        return new ListResultDto<MaterialRecordSupplierRateDto>(groups.Select(group => new MaterialRecordSupplierRateDto
+        {
+            SupplierName = group.Key,
+            CheckedCount = group.Count(),
+            QualifiedCount = group.Count(isQualified => isQualified),
+            Rate = (double)group.Count(isQualified => isQualified) / group.Count()
+        }).ToList());
+    }
+
+    public virtual async Task<ListResultDto<MaterialRecordMaterialRateDto>> GetMaterialRateAsync()
+    {
+        var groups = await GroupCheckedRecordsAsync(material => material);
+        return new ListResultDto<MaterialRecordMaterialRateDto>(groups.Select(group => new MaterialRecordMaterialRateDto
+        {
+            MaterialId = group.Key.Id,
+            MaterialName = group.Key.Name,
+            CheckedCount = group.Count(),
+            QualifiedCount = group.Count(isQualified => isQualified),
+            Rate = (double)group.Count(isQualified => isQualified) / group.Count()
+        }).ToList());
+    }
+
+    protected override IQueryable<MaterialRecord> CreateFilteredQuery(MaterialRecordGetListInput input)
+    {
+        return base.CreateFilteredQuery(input)
+            .Where(record => input.MaterialId == null || record.MaterialId == input.MaterialId);
+    }
+
+    /// <summary>
+    /// The IsQualified of every checked record, grouped by a key of the record's material.
+    /// </summary>
+    private async Task<List<IGrouping<TKey, bool>>> GroupCheckedRecordsAsync<TKey>(Func<CpmMaterial, TKey> keySelector)
+    {
+        var rows = await _dbContext.MaterialRecords
+            .Where(record => record.IsChecked)
+            .Join(_dbContext.CpmMaterials, record => record.MaterialId, material => material.Id,
+                (record, material) => new { material, record.IsQualified })
+            .ToListAsync();
+        return rows.GroupBy(row => keySelector(row.material), row => row.IsQualified).ToList();
+    }
+}

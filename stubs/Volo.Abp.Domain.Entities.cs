@@ -1,0 +1,16 @@
+// Stands in here for the ABP package Volo.Abp.Ddd.Domain: the entity base and its not-found error.
+
+namespace Volo.Abp.Domain.Entities;
+
+public abstract class Entity<TKey>
+{
+    public virtual TKey Id { get; protected set; }
+}
+
+public class EntityNotFoundException : AbpException
+{
+    public EntityNotFoundException(Type entityType, object id)
+        : base($"There is no {entityType.Name} with id {id}.")
+    {
+    }
+}
