@@ -1,4 +1,4 @@
-// Stands in here for the ABP package Volo.Abp.UI: its resource of shared UI texts, which holds none here.
+// Stands in here for the ABP package Volo.Abp.UI: its resource, with no texts here.
 namespace Localization.Resources.AbpUi;
 
 public class AbpUiResource

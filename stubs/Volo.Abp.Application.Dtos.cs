@@ -1,4 +1,4 @@
-// Stands in here for the ABP package Volo.Abp.Ddd.Application.Contracts: the DTO bases.
+// Stands in here for the ABP package Volo.Abp.Ddd.Application.Contracts.
 
 namespace Volo.Abp.Application.Dtos;
 

@@ -1,5 +1,4 @@
-// Stands in here for the ABP packages Volo.Abp.Ddd.Application(.Contracts): the app-service
-// contracts and the CRUD bases, working on the DbContext handed to their constructor.
+// Stands in here for the ABP packages Volo.Abp.Ddd.Application(.Contracts): app services on EF Core.
 using System.Linq.Dynamic.Core;
 using Mapster;
 using Microsoft.EntityFrameworkCore;
@@ -13,14 +12,14 @@ public interface IApplicationService : IRemoteService
 {
 }
 
-public interface IReadOnlyAppService<TDto, in TKey, in TGetListInput> : IApplicationService
+public interface IReadOnlyAppService<TDto, TKey, TGetListInput> : IApplicationService
 {
     Task<TDto> GetAsync(TKey id);
 
     Task<PagedResultDto<TDto>> GetListAsync(TGetListInput input);
 }
 
-public interface ICrudAppService<TDto, in TKey, in TGetListInput, in TCreate, in TUpdate>
+public interface ICrudAppService<TDto, TKey, TGetListInput, TCreate, TUpdate>
     : IReadOnlyAppService<TDto, TKey, TGetListInput>
 {
     Task<TDto> CreateAsync(TCreate input);

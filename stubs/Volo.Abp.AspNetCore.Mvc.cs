@@ -1,4 +1,4 @@
-// Stands in here for the ABP package Volo.Abp.AspNetCore.Mvc: the controller base and the MVC module.
+// Stands in here for the ABP package Volo.Abp.AspNetCore.Mvc.
 using System.ComponentModel;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.ApplicationModels;

@@ -1,4 +1,4 @@
-// Stands in here for the ABP package Volo.Abp.Ddd.Domain: the entity base and its not-found error.
+// Stands in here for the ABP package Volo.Abp.Ddd.Domain.
 
 namespace Volo.Abp.Domain.Entities;
 

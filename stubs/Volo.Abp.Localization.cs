@@ -1,4 +1,4 @@
-// Stands in here for the ABP package Volo.Abp.Localization: the resource types and their base types.
+// Stands in here for the ABP package Volo.Abp.Localization.
 
 namespace Volo.Abp.Localization;
 
@@ -23,9 +23,8 @@ public class LocalizationResource
 {
     public List<Type> BaseTypes { get; } = [];
 
-    public LocalizationResource AddBaseTypes(params Type[] types)
+    public void AddBaseTypes(params Type[] types)
     {
         BaseTypes.AddRange(types);
-        return this;
     }
 }

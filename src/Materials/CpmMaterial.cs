@@ -20,13 +20,7 @@ public class CpmMaterial : Entity<Guid>
 
     public string Agent { get; set; }
 
-    /// <summary>
-    /// Stock on hand.
-    /// </summary>
     public double Count { get; set; }
 
-    /// <summary>
-    /// Stock below this count raises an alarm.
-    /// </summary>
     public double AlarmCount { get; set; }
 }

@@ -21,6 +21,6 @@ public class CpmMaterialAppService
     public virtual async Task<ListResultDto<CpmMaterialDto>> GetAllListAsync()
     {
         var materials = await _dbContext.CpmMaterials.OrderBy(material => material.Code).ToListAsync();
-        return new ListResultDto<CpmMaterialDto>(materials.Adapt<List<CpmMaterialDto>>());
+        return new(materials.Adapt<List<CpmMaterialDto>>());
     }
 }

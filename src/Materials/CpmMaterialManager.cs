@@ -6,7 +6,7 @@ using Zalvotia.Ics.MaterialManagement.Records;
 namespace Zalvotia.Ics.MaterialManagement.Materials;
 
 /// <summary>
-/// Moves a material's stock; the caller's SaveChanges saves the material and any alarm together.
+/// The caller's SaveChanges saves the material and its alarm.
 /// </summary>
 public class CpmMaterialManager : ITransientDependency
 {

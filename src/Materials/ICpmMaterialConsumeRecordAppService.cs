@@ -4,8 +4,7 @@ using Zalvotia.Ics.MaterialManagement.Materials.Dtos;
 namespace Zalvotia.Ics.MaterialManagement.Materials;
 
 /// <summary>
-/// The contract of CpmMaterialConsumeRecordController, which is kept out of routing; nothing
-/// implements it.
+/// Nothing implements it: CpmMaterialConsumeRecordController is kept out of routing.
 /// </summary>
 public interface ICpmMaterialConsumeRecordAppService : ICrudAppService<CpmMaterialConsumeRecordDto, Guid,
     CpmMaterialConsumeRecordPagedAndSortedResultRequestDto, CreateCpmMaterialConsumeRecordDto,

@@ -2,9 +2,6 @@ using Volo.Abp.Domain.Entities;
 
 namespace Zalvotia.Ics.MaterialManagement.Records;
 
-/// <summary>
-/// A stock movement of a material, in or out.
-/// </summary>
 public class CpmMaterialInventory : Entity<Guid>
 {
     public Guid MaterialId { get; set; }

@@ -6,8 +6,7 @@ using Zalvotia.Ics.MaterialManagement.Records.Dtos;
 namespace Zalvotia.Ics.MaterialManagement.Records;
 
 /// <summary>
-/// Each movement moves its material's stock: create applies it, update takes the old one back and
-/// applies the new, delete takes it back.
+/// Update takes the old movement back and applies the new; delete takes it back.
 /// </summary>
 public class CpmMaterialInventoryAppService
     : CrudAppService<CpmMaterialInventory, CpmMaterialInventoryDto, Guid, CpmMaterialInventoryGetListInput,
@@ -30,13 +29,8 @@ public class CpmMaterialInventoryAppService
     public override async Task<CpmMaterialInventoryDto> UpdateAsync(Guid id, CreateUpdateCpmMaterialInventoryDto input)
     {
         var inventory = await GetEntityAsync(id);
-        var takeBack = -GetDelta(inventory.Type, inventory.Count);
-        if (inventory.MaterialId != input.MaterialId)
-        {
-            await _materialManager.ChangeCountAsync(inventory.MaterialId, takeBack);
-            takeBack = 0;
-        }
-        await _materialManager.ChangeCountAsync(input.MaterialId, takeBack + GetDelta(input.Type, input.Count));
+        await _materialManager.ChangeCountAsync(inventory.MaterialId, -GetDelta(inventory.Type, inventory.Count));
+        await _materialManager.ChangeCountAsync(input.MaterialId, GetDelta(input.Type, input.Count));
         return await base.UpdateAsync(id, input);
     }
 

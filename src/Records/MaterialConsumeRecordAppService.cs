@@ -6,8 +6,7 @@ using Zalvotia.Ics.MaterialManagement.Records.Dtos;
 namespace Zalvotia.Ics.MaterialManagement.Records;
 
 /// <summary>
-/// A consumption takes its count off the material's stock; update takes the old count back and
-/// applies the new, delete gives it back.
+/// Update takes the old consumption back and applies the new; delete gives it back.
 /// </summary>
 public class MaterialConsumeRecordAppService
     : CrudAppService<MaterialConsumeRecord, MaterialConsumeRecordDto, Guid, MaterialConsumeRecordGetListInput,
@@ -30,13 +29,8 @@ public class MaterialConsumeRecordAppService
     public override async Task<MaterialConsumeRecordDto> UpdateAsync(Guid id, UpdateMaterialConsumeRecordDto input)
     {
         var record = await GetEntityAsync(id);
-        var takeBack = record.Count;
-        if (record.MaterialId != input.MaterialId)
-        {
-            await _materialManager.ChangeCountAsync(record.MaterialId, takeBack);
-            takeBack = 0;
-        }
-        await _materialManager.ChangeCountAsync(input.MaterialId, takeBack - input.Count);
+        await _materialManager.ChangeCountAsync(record.MaterialId, record.Count);
+        await _materialManager.ChangeCountAsync(input.MaterialId, -input.Count);
         return await base.UpdateAsync(id, input);
     }
 

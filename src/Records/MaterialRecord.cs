@@ -2,9 +2,6 @@ using Volo.Abp.Domain.Entities;
 
 namespace Zalvotia.Ics.MaterialManagement.Records;
 
-/// <summary>
-/// A delivery of a material, to be checked.
-/// </summary>
 public class MaterialRecord : Entity<Guid>
 {
     public Guid MaterialId { get; set; }

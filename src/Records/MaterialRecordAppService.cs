@@ -32,25 +32,25 @@ public class MaterialRecordAppService
     public virtual async Task<ListResultDto<MaterialRecordSupplierRateDto>> GetSupplierRateAsync()
     {
         var groups = await GroupCheckedRecordsAsync(material => material.Supplier?.Name);
-        return new ListResultDto<MaterialRecordSupplierRateDto>(groups.Select(group => new MaterialRecordSupplierRateDto
+        return new(groups.Select(group => new MaterialRecordSupplierRateDto
         {
             SupplierName = group.Key,
             CheckedCount = group.Count(),
             QualifiedCount = group.Count(isQualified => isQualified),
-            Rate = (double)group.Count(isQualified => isQualified) / group.Count()
+            Rate = group.Average(isQualified => isQualified ? 1d : 0d)
         }).ToList());
     }
 
     public virtual async Task<ListResultDto<MaterialRecordMaterialRateDto>> GetMaterialRateAsync()
     {
         var groups = await GroupCheckedRecordsAsync(material => material);
-        return new ListResultDto<MaterialRecordMaterialRateDto>(groups.Select(group => new MaterialRecordMaterialRateDto
+        return new(groups.Select(group => new MaterialRecordMaterialRateDto
         {
             MaterialId = group.Key.Id,
             MaterialName = group.Key.Name,
             CheckedCount = group.Count(),
             QualifiedCount = group.Count(isQualified => isQualified),
-            Rate = (double)group.Count(isQualified => isQualified) / group.Count()
+            Rate = group.Average(isQualified => isQualified ? 1d : 0d)
         }).ToList());
     }
 
@@ -60,9 +60,6 @@ public class MaterialRecordAppService
             .Where(record => input.MaterialId == null || record.MaterialId == input.MaterialId);
     }
 
-    /// <summary>
-    /// The IsQualified of every checked record, grouped by a key of the record's material.
-    /// </summary>
     private async Task<List<IGrouping<TKey, bool>>> GroupCheckedRecordsAsync<TKey>(Func<CpmMaterial, TKey> keySelector)
     {
         var rows = await _dbContext.MaterialRecords

@@ -1,42 +1,32 @@
 using System.Net;
-using System.Net.Http.Json;
 using Xunit;
-using static Zalvotia.Ics.MaterialManagement.Tests.HttpClientExtensions;
 
 namespace Zalvotia.Ics.MaterialManagement.Tests;
 
-public class MaterialTests(MaterialManagementFactory factory) : IClassFixture<MaterialManagementFactory>
+public class MaterialTests(MaterialManagementFactory factory) : MaterialManagementTestBase(factory)
 {
-    private readonly HttpClient _client = factory.CreateClient();
-
     [Fact]
     public async Task Materials_are_created_listed_updated_and_deleted()
     {
-        var bolt = await _client.CreateMaterialAsync("B-1", supplier: "Acme");
-        await _client.CreateMaterialAsync("A-1");
+        var bolt = await CreateMaterialAsync("B-1", supplier: "Acme");
+        await CreateMaterialAsync("A-1");
+        var page = await GetAsync($"{MaterialsUrl}?Sorting=Code desc&MaxResultCount=1");
+        Assert.Equal((2, "B-1"), (Number(page, "totalCount"), page.GetProperty("items")[0].GetProperty("code").GetString()));
+        var all = (await GetAsync($"{MaterialsUrl}/all")).GetProperty("items").EnumerateArray();
+        Assert.Equal(["A-1", "B-1"], all.Select(material => material.GetProperty("code").GetString()));
 
-        var got = await _client.GetJsonAsync($"{MaterialsUrl}/{bolt}");
-        Assert.Equal("Acme", got.GetProperty("supplier").GetProperty("name").GetString());
-        var page = await _client.GetJsonAsync($"{MaterialsUrl}?Sorting=Code desc&MaxResultCount=1");
-        Assert.Equal(2, page.GetProperty("totalCount").GetInt32());
-        Assert.Equal(bolt, page.GetProperty("items").EnumerateArray().Single().GetProperty("id").GetGuid());
-        var all = await _client.GetJsonAsync($"{MaterialsUrl}/all");
-        Assert.Equal(["A-1", "B-1"], all.GetProperty("items").EnumerateArray().Select(item => item.GetProperty("code").GetString()));
-
-        await _client.SendJsonAsync(HttpMethod.Put, $"{MaterialsUrl}/{bolt}", new { code = "B-1", name = "Bolt", price = 2.5 });
-        got = await _client.GetJsonAsync($"{MaterialsUrl}/{bolt}");
-        Assert.Equal("Bolt", got.GetProperty("name").GetString());
-        Assert.Equal(2.5, got.Number("price"));
-
-        await _client.SendJsonAsync(HttpMethod.Delete, $"{MaterialsUrl}/{bolt}");
-        Assert.Equal(HttpStatusCode.NotFound, (await _client.GetAsync($"{MaterialsUrl}/{bolt}")).StatusCode);
+        await PutAsync($"{MaterialsUrl}/{bolt}", new { code = "B-1", name = "Bolt", supplier = new { name = "Best" } });
+        var got = $"{await GetAsync($"{MaterialsUrl}/{bolt}")}";
+        Assert.Contains("\"name\":\"Bolt\"", got);
+        Assert.Contains("\"supplier\":{\"name\":\"Best\"}", got);
+        await DeleteAsync($"{MaterialsUrl}/{bolt}");
+        Assert.Equal(HttpStatusCode.NotFound, (await SendAsync(HttpMethod.Get, $"{MaterialsUrl}/{bolt}")).StatusCode);
     }
 
     [Fact]
-    public async Task Unknown_id_answers_404_and_an_empty_name_400()
+    public async Task An_empty_name_answers_400_with_the_error()
     {
-        Assert.Equal(HttpStatusCode.NotFound, (await _client.GetAsync($"{MaterialsUrl}/{Guid.NewGuid()}")).StatusCode);
-        var empty = await _client.PostAsJsonAsync(MaterialsUrl, new { code = "C-1", name = "" });
+        var empty = await SendAsync(HttpMethod.Post, MaterialsUrl, new { code = "C-1", name = "" });
         Assert.Equal(HttpStatusCode.BadRequest, empty.StatusCode);
         Assert.Contains("Name", await empty.Content.ReadAsStringAsync());
     }
