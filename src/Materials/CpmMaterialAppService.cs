@@ -11,16 +11,13 @@ public class CpmMaterialAppService
     : CrudAppService<CpmMaterial, CpmMaterialDto, Guid, CpmMaterialPagedAndSortedResultRequestDto,
         CreateCpmMaterialDto, UpdateCpmMaterialDto>, ICpmMaterialAppService
 {
-    private readonly MaterialManagementDbContext _dbContext;
-
     public CpmMaterialAppService(MaterialManagementDbContext dbContext) : base(dbContext)
     {
-        _dbContext = dbContext;
     }
 
     public virtual async Task<ListResultDto<CpmMaterialDto>> GetAllListAsync()
     {
-        var materials = await _dbContext.CpmMaterials.OrderBy(material => material.Code).ToListAsync();
+        var materials = await DbContext.Set<CpmMaterial>().OrderBy(material => material.Code).ToListAsync();
         return new(materials.Adapt<List<CpmMaterialDto>>());
     }
 }

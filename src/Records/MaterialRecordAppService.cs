@@ -12,11 +12,8 @@ public class MaterialRecordAppService
     : CrudAppService<MaterialRecord, MaterialRecordDto, Guid, MaterialRecordGetListInput,
         CreateMaterialRecordDto, UpdateMaterialRecordDto>, IMaterialRecordAppService
 {
-    private readonly MaterialManagementDbContext _dbContext;
-
     public MaterialRecordAppService(MaterialManagementDbContext dbContext) : base(dbContext)
     {
-        _dbContext = dbContext;
     }
 
     public virtual async Task<MaterialRecordDto> CheckAsync(Guid id, CheckMaterialRecordDto input)
@@ -25,7 +22,7 @@ public class MaterialRecordAppService
         record.IsChecked = true;
         record.IsQualified = input.IsQualified;
         record.CheckTime = DateTime.Now;
-        await _dbContext.SaveChangesAsync();
+        await DbContext.SaveChangesAsync();
         return record.Adapt<MaterialRecordDto>();
     }
 
@@ -62,9 +59,9 @@ public class MaterialRecordAppService
 
     private async Task<List<IGrouping<TKey, bool>>> GroupCheckedRecordsAsync<TKey>(Func<CpmMaterial, TKey> keySelector)
     {
-        var rows = await _dbContext.MaterialRecords
+        var rows = await DbContext.Set<MaterialRecord>()
             .Where(record => record.IsChecked)
-            .Join(_dbContext.CpmMaterials, record => record.MaterialId, material => material.Id,
+            .Join(DbContext.Set<CpmMaterial>(), record => record.MaterialId, material => material.Id,
                 (record, material) => new { material, record.IsQualified })
             .ToListAsync();
         return rows.GroupBy(row => keySelector(row.material), row => row.IsQualified).ToList();
