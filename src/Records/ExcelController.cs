@@ -50,8 +50,8 @@ public class ExcelController : MaterialManagementController
     {
         // Relative path, resolved against the process working directory; the template must be
         // deployed there or the open throws.
-        var tempFile = "Records/Record.xlsx";
-        using (var fs = new FileStream(tempFile, FileMode.Open, FileAccess.Read))
+        var templateFile = "Records/Record.xlsx";
+        using (var fs = new FileStream(templateFile, FileMode.Open, FileAccess.Read))
         {
             // The template is read into memory, so edits never touch the file on disk.
             var book = new XSSFWorkbook(fs);
